@@ -1,0 +1,197 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace CdaWrapper
+{
+    public partial class CDAMgr
+    {
+        private static unsafe Guid FromNativeGUID(byte* p)
+        {
+            // Builds a Guid from the 16-byte native GUID layout: a 4-byte Data1, two 2-byte
+            // fields, then 8 single bytes. The multi-byte fields are read in host byte order, so
+            // this assumes the native struct came from the same little-endian process.
+            return new Guid(*(int*)p, *(short*)(p + 4), *(short*)(p + 6), p[8], p[9], p[10], p[11], p[12], p[13], p[14], p[15]);
+        }
+
+        /// <summary>
+        /// Copies a native S2PC monitor struct into an existing managed object by fixed byte
+        /// offsets. The offsets must match the native layout exactly; a shifted field silently
+        /// yields garbage rather than an error. The caller owns the native memory and must keep it
+        /// valid for the whole call.
+        /// </summary>
+        private unsafe void FillClrS2PcCustomMonitor(byte* pMonitor, S2PC_CUSTOM_MONITOR Monitor)
+        {
+            byte* ptypNativePtr = pMonitor;
+            Monitor.mVersion = (uint)*(int*)ptypNativePtr;
+            Monitor.mType = (uint)*(int*)(ptypNativePtr + 4);
+            Monitor.mFlags = (uint)*(int*)(ptypNativePtr + 8);
+            // The GUID occupies bytes 12 to 27, which is why the connection type is read at offset
+            // 28 and the first string starts at 32.
+            Monitor.mMonitorCLSID = FromNativeGUID(ptypNativePtr + 12);
+            // Reads a UTF-16 string up to its first null, so the native buffer must be
+            // null-terminated within its slot. The next field starts 512 bytes later, at 544.
+            Monitor.mDeviceCommIdentifier = Marshal.PtrToStringUni((IntPtr)(ptypNativePtr + 32));
+            Monitor.mDeviceUniqueKey = Marshal.PtrToStringUni((IntPtr)(ptypNativePtr + 544));
+            // The vendor name is at 1064 here, while the fax monitor reads its vendor name at
+            // 1568, so the two native layouts differ after the unique key.
+            Monitor.mVendorName = Marshal.PtrToStringUni((IntPtr)(ptypNativePtr + 1064));
+
+            Monitor.mConnectionType = (uint)*(int*)(ptypNativePtr + 28);
+            // The scan device type sits between the unique key and the vendor name, at 1056, which
+            // leaves the key a 512-byte slot.
+            Monitor.mScanDeviceType = (uint)*(int*)(ptypNativePtr + 1056);
+        }
+
+        /// <summary>
+        /// Copies a native fax monitor struct by fixed offsets. The header and first two strings
+        /// share offsets with the S2PC layout, but the vendor name is at 1568. The user unique ID
+        /// field is not filled here and keeps whatever value the object already had.
+        /// </summary>
+        private unsafe void FillClrFax2PcCustomMonitor(byte* pMonitor, F2PC_CUSTOM_MONITOR Monitor)
+        {
+            byte* ptypNativePtr = pMonitor;
+            Monitor.mVersion = (uint)*(int*)ptypNativePtr;
+            Monitor.mType = (uint)*(int*)(ptypNativePtr + 4);
+            Monitor.mFlags = (uint)*(int*)(ptypNativePtr + 8);
+            Monitor.mMonitorCLSID = FromNativeGUID(ptypNativePtr + 12);
+            Monitor.mDeviceCommIdentifier = Marshal.PtrToStringUni((IntPtr)(ptypNativePtr + 32));
+            Monitor.mDeviceUniqueKey = Marshal.PtrToStringUni((IntPtr)(ptypNativePtr + 544));
+            Monitor.mVendorName = Marshal.PtrToStringUni((IntPtr)(ptypNativePtr + 1568));
+
+            Monitor.mConnectionType = (uint)*(int*)(ptypNativePtr + 28);
+        }
+
+        /// <summary>
+        /// Copies a native SNMP monitor struct by fixed offsets. The caller must supply an object
+        /// whose mVBValue and mBitMask lists already exist, because this method appends to them.
+        /// </summary>
+        private unsafe void FillClrSnmpCustomMonitor(byte* pMonitor, SNMP_AGENT_MONITOR2 Monitor)
+        {
+            byte* ptypNativePtr = pMonitor;
+            Monitor.mVersion = (uint)*(int*)ptypNativePtr;
+            Monitor.mType = (uint)*(int*)(ptypNativePtr + 4);
+            Monitor.mPollingInterval = *(uint*)(ptypNativePtr + 52);
+            Monitor.mFlags = (uint)*(int*)(ptypNativePtr + 8);
+
+            // The community name is read as an ANSI string, while most other strings in this file
+            // are read as UTF-16. Changing the encoding here would misread the native buffer.
+            Monitor.mCommunityName = Marshal.PtrToStringAnsi((IntPtr)(ptypNativePtr + 316));
+            Monitor.mPort = *(uint*)(ptypNativePtr + 312);
+
+            Monitor.mPDUType = *(uint*)(ptypNativePtr + 444);
+            Monitor.mErrorStatus = (uint)*(int*)(ptypNativePtr + 448);
+            Monitor.mTimeOut = *(uint*)(ptypNativePtr + 452);
+            Monitor.mRetryCount = (uint)*(int*)(ptypNativePtr + 456);
+            Monitor.mVBIndex = (uint)*(int*)(ptypNativePtr + 460);
+
+            // mFlags is assigned a second time from the same offset, so the value does not change.
+            Monitor.mFlags = (uint)*(int*)(ptypNativePtr + 8);
+            Monitor.mVBASN1Type = (uint)*(int*)(ptypNativePtr + 720);
+            // Appends 256 bytes rather than replacing the list. Calling this twice on one object
+            // doubles the list to 512 entries.
+            for (int i = 0; i < 256; i++)
+            {
+                Monitor.mVBValue.Add(*(ptypNativePtr + 724 + i));
+            }
+            // The bit mask is read from the same offset 724 as the value buffer, so mBitMask
+            // always ends up holding the same bytes as mVBValue.
+            for (int i = 0; i < 256; i++)
+            {
+                Monitor.mBitMask.Add(*(ptypNativePtr + 724 + i));
+            }
+        }
+
+        /// <summary>
+        /// Copies a native USB monitor struct by fixed offsets. mInData, mOutData and mBitMask must
+        /// already be non-null lists, and each one gains 256 bytes per call. The reserved, poll
+        /// count and latency fields are not filled.
+        /// </summary>
+        private unsafe void FillClrUsbMonitor(byte* pMonitor, USB_MONITOR2 Monitor)
+        {
+            {
+                byte* ptypNativePtr = pMonitor;
+                Monitor.mVersion = (uint)*(int*)ptypNativePtr;
+                Monitor.mType = (uint)*(int*)(ptypNativePtr + 4);
+                Monitor.mPollingInterval = *(uint*)(ptypNativePtr + 52);
+                Monitor.mFlags = (uint)*(int*)(ptypNativePtr + 8);
+                // The 16-byte interface GUID fills offsets 56 to 71, so VIDPID follows at 72 and
+                // the port at 76.
+                Monitor.mDeviceInterface = FromNativeGUID(ptypNativePtr + 56);
+
+                Monitor.mPort = *(uint*)(ptypNativePtr + 76);
+                Monitor.mVIDPID = *(uint*)(ptypNativePtr + 72);
+                // The device ID and the port name each have a 512-byte slot: 80 + 512 = 592, and
+                // 592 + 512 = 1104, where the IOCTL code starts.
+                Monitor.mDeviceID = Marshal.PtrToStringUni((IntPtr)(ptypNativePtr + 80));
+                Monitor.mPortName = Marshal.PtrToStringUni((IntPtr)(ptypNativePtr + 592));
+                Monitor.mIOControlCode = (uint)*(int*)(ptypNativePtr + 1104);
+                // The three 256-byte buffers start at 1112, 1372 and 1628, so the gaps between
+                // them are 260 and 256 bytes.
+                for (int i = 0; i < 256; i++)
+                {
+                    Monitor.mInData.Add(*(ptypNativePtr + 1112 + i));
+                }
+                for (int i = 0; i < 256; i++)
+                {
+                    Monitor.mOutData.Add(*(ptypNativePtr + 1372 + i));
+                }
+                for (int i = 0; i < 256; i++)
+                {
+                    Monitor.mBitMask.Add(*(ptypNativePtr + 1628 + i));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Fills only the version, type and three name strings. mFlags and mFilter keep their
+        /// existing values. Each name slot is 512 bytes: 16, then 528, then 1040.
+        /// </summary>
+        private unsafe void FillClrSpoolerMonitor(byte* pMonitor, SPOOLER_MONITOR Monitor)
+        {
+            {
+                byte* ptypNativePtr = pMonitor;
+                Monitor.mVersion = (uint)*(int*)ptypNativePtr;
+                Monitor.mType = (uint)*(int*)(ptypNativePtr + 4);
+
+                Monitor.mPrinterName = Marshal.PtrToStringUni((IntPtr)(ptypNativePtr + 16));
+                Monitor.mDriverName = Marshal.PtrToStringUni((IntPtr)(ptypNativePtr + 528));
+                Monitor.mPortName = Marshal.PtrToStringUni((IntPtr)(ptypNativePtr + 1040));
+            }
+        }
+
+        /// <summary>
+        /// Copies a native tray monitor struct. The icon path slot spans 20 to 547 and the tooltip
+        /// slot spans 548 to 803; the menu path starts at 804.
+        /// </summary>
+        private unsafe void FillClrSysTrayMonitor(byte* pMonitor, SYSTRAY_MONITOR Monitor)
+        {
+            byte* ptypNativePtr = pMonitor;
+            Monitor.mVersion = (uint)*(int*)ptypNativePtr;
+            Monitor.mType = (uint)*(int*)(ptypNativePtr + 4);
+            Monitor.mFlags = (uint)*(int*)(ptypNativePtr + 8);
+            Monitor.mIconID = (uint)*(int*)(ptypNativePtr + 12);
+            Monitor.mIconIndex = (uint)*(int*)(ptypNativePtr + 16);
+            Monitor.mIconPath = Marshal.PtrToStringUni((IntPtr)(ptypNativePtr + 20));
+            Monitor.mMenuPath = Marshal.PtrToStringUni((IntPtr)(ptypNativePtr + 804));
+            Monitor.mToolTip = Marshal.PtrToStringUni((IntPtr)(ptypNativePtr + 548));
+        }
+
+        /// <summary>
+        /// Copies a native alert monitor struct. The four 32-bit fields after the GUID occupy 28 to
+        /// 43, so the vendor name string starts at 44.
+        /// </summary>
+        private unsafe void FillClrAlertCustomMonitor(byte* pMonitor, ALERT_CUSTOM_MONITOR Monitor)
+        {
+            byte* ptypNativePtr = pMonitor;
+            Monitor.mVersion = (uint)*(int*)ptypNativePtr;
+            Monitor.mType = (uint)*(int*)(ptypNativePtr + 4);
+            Monitor.mFlags = (uint)*(int*)(ptypNativePtr + 8);
+            Monitor.mMonitorCLSID = FromNativeGUID(ptypNativePtr + 12);
+            Monitor.mAlertTypeFlags = (uint)*(int*)(ptypNativePtr + 28);
+            Monitor.mPrinterAlertInterval = (uint)*(int*)(ptypNativePtr + 32);
+            Monitor.mEmailAlertInterval = (uint)*(int*)(ptypNativePtr + 36);
+            Monitor.mVendorName = Marshal.PtrToStringUni((IntPtr)(ptypNativePtr + 44));
+            Monitor.mMaxLogSize = (uint)*(int*)(ptypNativePtr + 40);
+        }
+    }
+}
