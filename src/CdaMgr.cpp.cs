@@ -19,7 +19,7 @@ namespace CdaWrapper
         /// yields garbage rather than an error. The caller owns the native memory and must keep it
         /// valid for the whole call.
         /// </summary>
-        private unsafe void FillClrS2PcCustomMonitor(byte* pMonitor, S2PC_CUSTOM_MONITOR Monitor)
+        public unsafe void FillClrS2PcCustomMonitor(byte* pMonitor, S2PC_CUSTOM_MONITOR Monitor)
         {
             byte* ptypNativePtr = pMonitor;
             Monitor.mVersion = (uint)*(int*)ptypNativePtr;
@@ -47,7 +47,7 @@ namespace CdaWrapper
         /// share offsets with the S2PC layout, but the vendor name is at 1568. The user unique ID
         /// field is not filled here and keeps whatever value the object already had.
         /// </summary>
-        private unsafe void FillClrFax2PcCustomMonitor(byte* pMonitor, F2PC_CUSTOM_MONITOR Monitor)
+        public unsafe void FillClrFax2PcCustomMonitor(byte* pMonitor, F2PC_CUSTOM_MONITOR Monitor)
         {
             byte* ptypNativePtr = pMonitor;
             Monitor.mVersion = (uint)*(int*)ptypNativePtr;
@@ -65,7 +65,7 @@ namespace CdaWrapper
         /// Copies a native SNMP monitor struct by fixed offsets. The caller must supply an object
         /// whose mVBValue and mBitMask lists already exist, because this method appends to them.
         /// </summary>
-        private unsafe void FillClrSnmpCustomMonitor(byte* pMonitor, SNMP_AGENT_MONITOR2 Monitor)
+        public unsafe void FillClrSnmpCustomMonitor(byte* pMonitor, SNMP_AGENT_MONITOR2 Monitor)
         {
             byte* ptypNativePtr = pMonitor;
             Monitor.mVersion = (uint)*(int*)ptypNativePtr;
@@ -106,7 +106,7 @@ namespace CdaWrapper
         /// already be non-null lists, and each one gains 256 bytes per call. The reserved, poll
         /// count and latency fields are not filled.
         /// </summary>
-        private unsafe void FillClrUsbMonitor(byte* pMonitor, USB_MONITOR2 Monitor)
+        public unsafe void FillClrUsbMonitor(byte* pMonitor, USB_MONITOR2 Monitor)
         {
             {
                 byte* ptypNativePtr = pMonitor;
@@ -146,7 +146,7 @@ namespace CdaWrapper
         /// Fills only the version, type and three name strings. mFlags and mFilter keep their
         /// existing values. Each name slot is 512 bytes: 16, then 528, then 1040.
         /// </summary>
-        private unsafe void FillClrSpoolerMonitor(byte* pMonitor, SPOOLER_MONITOR Monitor)
+        public unsafe void FillClrSpoolerMonitor(byte* pMonitor, SPOOLER_MONITOR Monitor)
         {
             {
                 byte* ptypNativePtr = pMonitor;
@@ -163,7 +163,7 @@ namespace CdaWrapper
         /// Copies a native tray monitor struct. The icon path slot spans 20 to 547 and the tooltip
         /// slot spans 548 to 803; the menu path starts at 804.
         /// </summary>
-        private unsafe void FillClrSysTrayMonitor(byte* pMonitor, SYSTRAY_MONITOR Monitor)
+        public unsafe void FillClrSysTrayMonitor(byte* pMonitor, SYSTRAY_MONITOR Monitor)
         {
             byte* ptypNativePtr = pMonitor;
             Monitor.mVersion = (uint)*(int*)ptypNativePtr;
@@ -180,7 +180,7 @@ namespace CdaWrapper
         /// Copies a native alert monitor struct. The four 32-bit fields after the GUID occupy 28 to
         /// 43, so the vendor name string starts at 44.
         /// </summary>
-        private unsafe void FillClrAlertCustomMonitor(byte* pMonitor, ALERT_CUSTOM_MONITOR Monitor)
+        public unsafe void FillClrAlertCustomMonitor(byte* pMonitor, ALERT_CUSTOM_MONITOR Monitor)
         {
             byte* ptypNativePtr = pMonitor;
             Monitor.mVersion = (uint)*(int*)ptypNativePtr;
