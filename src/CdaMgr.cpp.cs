@@ -93,11 +93,10 @@ namespace CdaWrapper
             {
                 Monitor.mVBValue.Add(*(ptypNativePtr + 724 + i));
             }
-            // The bit mask is read from the same offset 724 as the value buffer, so mBitMask
-            // always ends up holding the same bytes as mVBValue.
+            // The 256-byte bit mask follows the value buffer, at 980.
             for (int i = 0; i < 256; i++)
             {
-                Monitor.mBitMask.Add(*(ptypNativePtr + 724 + i));
+                Monitor.mBitMask.Add(*(ptypNativePtr + 980 + i));
             }
         }
 

@@ -286,9 +286,15 @@ namespace CdaWrapper
     public class SNMP_AGENT_MONITOR2
     {
         /// <summary>
-        /// This copy constructor copies nothing, so the result has default fields and null lists.
+        /// Copies every field of copier. The lists are shared by reference, as the other
+        /// constructor stores them, and are not copied.
         /// </summary>
         public SNMP_AGENT_MONITOR2(SNMP_AGENT_MONITOR2 copier)
+            : this(copier.mVersion, copier.mType, copier.mFlags, copier.mReserved, copier.mPollCount,
+                   copier.mLatencyTime, copier.mPollingInterval, copier.mAgentIPAddress, copier.mPort,
+                   copier.mCommunityName, copier.mPDUType, copier.mErrorStatus, copier.mTimeOut,
+                   copier.mRetryCount, copier.mVBIndex, copier.mVBName, copier.mVBASN1Type,
+                   copier.mVBValue, copier.mBitMask)
         {
           
         }
