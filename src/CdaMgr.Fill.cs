@@ -21,25 +21,24 @@ namespace CdaWrapper
         /// </summary>
         public unsafe void FillClrS2PcCustomMonitor(byte* pMonitor, S2PC_CUSTOM_MONITOR Monitor)
         {
-            byte* ptypNativePtr = pMonitor;
-            Monitor.mVersion = (uint)*(int*)ptypNativePtr;
-            Monitor.mType = (uint)*(int*)(ptypNativePtr + 4);
-            Monitor.mFlags = (uint)*(int*)(ptypNativePtr + 8);
+            Monitor.mVersion = *(uint*)pMonitor;
+            Monitor.mType = *(uint*)(pMonitor + 4);
+            Monitor.mFlags = *(uint*)(pMonitor + 8);
             // The GUID occupies bytes 12 to 27, which is why the connection type is read at offset
             // 28 and the first string starts at 32.
-            Monitor.mMonitorCLSID = FromNativeGUID(ptypNativePtr + 12);
+            Monitor.mMonitorCLSID = FromNativeGUID(pMonitor + 12);
             // Reads a UTF-16 string up to its first null, so the native buffer must be
             // null-terminated within its slot. The next field starts 512 bytes later, at 544.
-            Monitor.mDeviceCommIdentifier = Marshal.PtrToStringUni((IntPtr)(ptypNativePtr + 32));
-            Monitor.mDeviceUniqueKey = Marshal.PtrToStringUni((IntPtr)(ptypNativePtr + 544));
+            Monitor.mDeviceCommIdentifier = Marshal.PtrToStringUni((IntPtr)(pMonitor + 32));
+            Monitor.mDeviceUniqueKey = Marshal.PtrToStringUni((IntPtr)(pMonitor + 544));
             // The vendor name is at 1064 here, while the fax monitor reads its vendor name at
             // 1568, so the two native layouts differ after the unique key.
-            Monitor.mVendorName = Marshal.PtrToStringUni((IntPtr)(ptypNativePtr + 1064));
+            Monitor.mVendorName = Marshal.PtrToStringUni((IntPtr)(pMonitor + 1064));
 
-            Monitor.mConnectionType = (uint)*(int*)(ptypNativePtr + 28);
+            Monitor.mConnectionType = *(uint*)(pMonitor + 28);
             // The scan device type sits between the unique key and the vendor name, at 1056, which
             // leaves the key a 512-byte slot.
-            Monitor.mScanDeviceType = (uint)*(int*)(ptypNativePtr + 1056);
+            Monitor.mScanDeviceType = *(uint*)(pMonitor + 1056);
         }
 
         /// <summary>
@@ -49,16 +48,15 @@ namespace CdaWrapper
         /// </summary>
         public unsafe void FillClrFax2PcCustomMonitor(byte* pMonitor, F2PC_CUSTOM_MONITOR Monitor)
         {
-            byte* ptypNativePtr = pMonitor;
-            Monitor.mVersion = (uint)*(int*)ptypNativePtr;
-            Monitor.mType = (uint)*(int*)(ptypNativePtr + 4);
-            Monitor.mFlags = (uint)*(int*)(ptypNativePtr + 8);
-            Monitor.mMonitorCLSID = FromNativeGUID(ptypNativePtr + 12);
-            Monitor.mDeviceCommIdentifier = Marshal.PtrToStringUni((IntPtr)(ptypNativePtr + 32));
-            Monitor.mDeviceUniqueKey = Marshal.PtrToStringUni((IntPtr)(ptypNativePtr + 544));
-            Monitor.mVendorName = Marshal.PtrToStringUni((IntPtr)(ptypNativePtr + 1568));
+            Monitor.mVersion = *(uint*)pMonitor;
+            Monitor.mType = *(uint*)(pMonitor + 4);
+            Monitor.mFlags = *(uint*)(pMonitor + 8);
+            Monitor.mMonitorCLSID = FromNativeGUID(pMonitor + 12);
+            Monitor.mDeviceCommIdentifier = Marshal.PtrToStringUni((IntPtr)(pMonitor + 32));
+            Monitor.mDeviceUniqueKey = Marshal.PtrToStringUni((IntPtr)(pMonitor + 544));
+            Monitor.mVendorName = Marshal.PtrToStringUni((IntPtr)(pMonitor + 1568));
 
-            Monitor.mConnectionType = (uint)*(int*)(ptypNativePtr + 28);
+            Monitor.mConnectionType = *(uint*)(pMonitor + 28);
         }
 
         /// <summary>
@@ -67,36 +65,35 @@ namespace CdaWrapper
         /// </summary>
         public unsafe void FillClrSnmpCustomMonitor(byte* pMonitor, SNMP_AGENT_MONITOR2 Monitor)
         {
-            byte* ptypNativePtr = pMonitor;
-            Monitor.mVersion = (uint)*(int*)ptypNativePtr;
-            Monitor.mType = (uint)*(int*)(ptypNativePtr + 4);
-            Monitor.mPollingInterval = *(uint*)(ptypNativePtr + 52);
-            Monitor.mFlags = (uint)*(int*)(ptypNativePtr + 8);
+            Monitor.mVersion = *(uint*)pMonitor;
+            Monitor.mType = *(uint*)(pMonitor + 4);
+            Monitor.mPollingInterval = *(uint*)(pMonitor + 52);
+            Monitor.mFlags = *(uint*)(pMonitor + 8);
 
             // The community name is read as an ANSI string, while most other strings in this file
             // are read as UTF-16. Changing the encoding here would misread the native buffer.
-            Monitor.mCommunityName = Marshal.PtrToStringAnsi((IntPtr)(ptypNativePtr + 316));
-            Monitor.mPort = *(uint*)(ptypNativePtr + 312);
+            Monitor.mCommunityName = Marshal.PtrToStringAnsi((IntPtr)(pMonitor + 316));
+            Monitor.mPort = *(uint*)(pMonitor + 312);
 
-            Monitor.mPDUType = *(uint*)(ptypNativePtr + 444);
-            Monitor.mErrorStatus = (uint)*(int*)(ptypNativePtr + 448);
-            Monitor.mTimeOut = *(uint*)(ptypNativePtr + 452);
-            Monitor.mRetryCount = (uint)*(int*)(ptypNativePtr + 456);
-            Monitor.mVBIndex = (uint)*(int*)(ptypNativePtr + 460);
+            Monitor.mPDUType = *(uint*)(pMonitor + 444);
+            Monitor.mErrorStatus = *(uint*)(pMonitor + 448);
+            Monitor.mTimeOut = *(uint*)(pMonitor + 452);
+            Monitor.mRetryCount = *(uint*)(pMonitor + 456);
+            Monitor.mVBIndex = *(uint*)(pMonitor + 460);
 
             // mFlags is assigned a second time from the same offset, so the value does not change.
-            Monitor.mFlags = (uint)*(int*)(ptypNativePtr + 8);
-            Monitor.mVBASN1Type = (uint)*(int*)(ptypNativePtr + 720);
+            Monitor.mFlags = *(uint*)(pMonitor + 8);
+            Monitor.mVBASN1Type = *(uint*)(pMonitor + 720);
             // Appends 256 bytes rather than replacing the list. Calling this twice on one object
             // doubles the list to 512 entries.
             for (int i = 0; i < 256; i++)
             {
-                Monitor.mVBValue.Add(*(ptypNativePtr + 724 + i));
+                Monitor.mVBValue.Add(*(pMonitor + 724 + i));
             }
             // The 256-byte bit mask follows the value buffer, at 980.
             for (int i = 0; i < 256; i++)
             {
-                Monitor.mBitMask.Add(*(ptypNativePtr + 980 + i));
+                Monitor.mBitMask.Add(*(pMonitor + 980 + i));
             }
         }
 
@@ -108,35 +105,34 @@ namespace CdaWrapper
         public unsafe void FillClrUsbMonitor(byte* pMonitor, USB_MONITOR2 Monitor)
         {
             {
-                byte* ptypNativePtr = pMonitor;
-                Monitor.mVersion = (uint)*(int*)ptypNativePtr;
-                Monitor.mType = (uint)*(int*)(ptypNativePtr + 4);
-                Monitor.mPollingInterval = *(uint*)(ptypNativePtr + 52);
-                Monitor.mFlags = (uint)*(int*)(ptypNativePtr + 8);
+                Monitor.mVersion = *(uint*)pMonitor;
+                Monitor.mType = *(uint*)(pMonitor + 4);
+                Monitor.mPollingInterval = *(uint*)(pMonitor + 52);
+                Monitor.mFlags = *(uint*)(pMonitor + 8);
                 // The 16-byte interface GUID fills offsets 56 to 71, so VIDPID follows at 72 and
                 // the port at 76.
-                Monitor.mDeviceInterface = FromNativeGUID(ptypNativePtr + 56);
+                Monitor.mDeviceInterface = FromNativeGUID(pMonitor + 56);
 
-                Monitor.mPort = *(uint*)(ptypNativePtr + 76);
-                Monitor.mVIDPID = *(uint*)(ptypNativePtr + 72);
+                Monitor.mPort = *(uint*)(pMonitor + 76);
+                Monitor.mVIDPID = *(uint*)(pMonitor + 72);
                 // The device ID and the port name each have a 512-byte slot: 80 + 512 = 592, and
                 // 592 + 512 = 1104, where the IOCTL code starts.
-                Monitor.mDeviceID = Marshal.PtrToStringUni((IntPtr)(ptypNativePtr + 80));
-                Monitor.mPortName = Marshal.PtrToStringUni((IntPtr)(ptypNativePtr + 592));
-                Monitor.mIOControlCode = (uint)*(int*)(ptypNativePtr + 1104);
+                Monitor.mDeviceID = Marshal.PtrToStringUni((IntPtr)(pMonitor + 80));
+                Monitor.mPortName = Marshal.PtrToStringUni((IntPtr)(pMonitor + 592));
+                Monitor.mIOControlCode = *(uint*)(pMonitor + 1104);
                 // The three 256-byte buffers start at 1112, 1372 and 1628, so the gaps between
                 // them are 260 and 256 bytes.
                 for (int i = 0; i < 256; i++)
                 {
-                    Monitor.mInData.Add(*(ptypNativePtr + 1112 + i));
+                    Monitor.mInData.Add(*(pMonitor + 1112 + i));
                 }
                 for (int i = 0; i < 256; i++)
                 {
-                    Monitor.mOutData.Add(*(ptypNativePtr + 1372 + i));
+                    Monitor.mOutData.Add(*(pMonitor + 1372 + i));
                 }
                 for (int i = 0; i < 256; i++)
                 {
-                    Monitor.mBitMask.Add(*(ptypNativePtr + 1628 + i));
+                    Monitor.mBitMask.Add(*(pMonitor + 1628 + i));
                 }
             }
         }
@@ -148,13 +144,12 @@ namespace CdaWrapper
         public unsafe void FillClrSpoolerMonitor(byte* pMonitor, SPOOLER_MONITOR Monitor)
         {
             {
-                byte* ptypNativePtr = pMonitor;
-                Monitor.mVersion = (uint)*(int*)ptypNativePtr;
-                Monitor.mType = (uint)*(int*)(ptypNativePtr + 4);
+                Monitor.mVersion = *(uint*)pMonitor;
+                Monitor.mType = *(uint*)(pMonitor + 4);
 
-                Monitor.mPrinterName = Marshal.PtrToStringUni((IntPtr)(ptypNativePtr + 16));
-                Monitor.mDriverName = Marshal.PtrToStringUni((IntPtr)(ptypNativePtr + 528));
-                Monitor.mPortName = Marshal.PtrToStringUni((IntPtr)(ptypNativePtr + 1040));
+                Monitor.mPrinterName = Marshal.PtrToStringUni((IntPtr)(pMonitor + 16));
+                Monitor.mDriverName = Marshal.PtrToStringUni((IntPtr)(pMonitor + 528));
+                Monitor.mPortName = Marshal.PtrToStringUni((IntPtr)(pMonitor + 1040));
             }
         }
 
@@ -164,15 +159,14 @@ namespace CdaWrapper
         /// </summary>
         public unsafe void FillClrSysTrayMonitor(byte* pMonitor, SYSTRAY_MONITOR Monitor)
         {
-            byte* ptypNativePtr = pMonitor;
-            Monitor.mVersion = (uint)*(int*)ptypNativePtr;
-            Monitor.mType = (uint)*(int*)(ptypNativePtr + 4);
-            Monitor.mFlags = (uint)*(int*)(ptypNativePtr + 8);
-            Monitor.mIconID = (uint)*(int*)(ptypNativePtr + 12);
-            Monitor.mIconIndex = (uint)*(int*)(ptypNativePtr + 16);
-            Monitor.mIconPath = Marshal.PtrToStringUni((IntPtr)(ptypNativePtr + 20));
-            Monitor.mMenuPath = Marshal.PtrToStringUni((IntPtr)(ptypNativePtr + 804));
-            Monitor.mToolTip = Marshal.PtrToStringUni((IntPtr)(ptypNativePtr + 548));
+            Monitor.mVersion = *(uint*)pMonitor;
+            Monitor.mType = *(uint*)(pMonitor + 4);
+            Monitor.mFlags = *(uint*)(pMonitor + 8);
+            Monitor.mIconID = *(uint*)(pMonitor + 12);
+            Monitor.mIconIndex = *(uint*)(pMonitor + 16);
+            Monitor.mIconPath = Marshal.PtrToStringUni((IntPtr)(pMonitor + 20));
+            Monitor.mMenuPath = Marshal.PtrToStringUni((IntPtr)(pMonitor + 804));
+            Monitor.mToolTip = Marshal.PtrToStringUni((IntPtr)(pMonitor + 548));
         }
 
         /// <summary>
@@ -181,16 +175,15 @@ namespace CdaWrapper
         /// </summary>
         public unsafe void FillClrAlertCustomMonitor(byte* pMonitor, ALERT_CUSTOM_MONITOR Monitor)
         {
-            byte* ptypNativePtr = pMonitor;
-            Monitor.mVersion = (uint)*(int*)ptypNativePtr;
-            Monitor.mType = (uint)*(int*)(ptypNativePtr + 4);
-            Monitor.mFlags = (uint)*(int*)(ptypNativePtr + 8);
-            Monitor.mMonitorCLSID = FromNativeGUID(ptypNativePtr + 12);
-            Monitor.mAlertTypeFlags = (uint)*(int*)(ptypNativePtr + 28);
-            Monitor.mPrinterAlertInterval = (uint)*(int*)(ptypNativePtr + 32);
-            Monitor.mEmailAlertInterval = (uint)*(int*)(ptypNativePtr + 36);
-            Monitor.mVendorName = Marshal.PtrToStringUni((IntPtr)(ptypNativePtr + 44));
-            Monitor.mMaxLogSize = (uint)*(int*)(ptypNativePtr + 40);
+            Monitor.mVersion = *(uint*)pMonitor;
+            Monitor.mType = *(uint*)(pMonitor + 4);
+            Monitor.mFlags = *(uint*)(pMonitor + 8);
+            Monitor.mMonitorCLSID = FromNativeGUID(pMonitor + 12);
+            Monitor.mAlertTypeFlags = *(uint*)(pMonitor + 28);
+            Monitor.mPrinterAlertInterval = *(uint*)(pMonitor + 32);
+            Monitor.mEmailAlertInterval = *(uint*)(pMonitor + 36);
+            Monitor.mVendorName = Marshal.PtrToStringUni((IntPtr)(pMonitor + 44));
+            Monitor.mMaxLogSize = *(uint*)(pMonitor + 40);
         }
     }
 }
