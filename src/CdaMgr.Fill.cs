@@ -81,8 +81,6 @@ namespace CdaWrapper
             Monitor.mRetryCount = *(uint*)(pMonitor + 456);
             Monitor.mVBIndex = *(uint*)(pMonitor + 460);
 
-            // mFlags is assigned a second time from the same offset, so the value does not change.
-            Monitor.mFlags = *(uint*)(pMonitor + 8);
             Monitor.mVBASN1Type = *(uint*)(pMonitor + 720);
             // Appends 256 bytes rather than replacing the list. Calling this twice on one object
             // doubles the list to 512 entries.
