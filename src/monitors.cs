@@ -68,9 +68,9 @@ namespace CdaWrapper
                             string deviceId,
                             string portName,
                             uint       ioControlCode,
-                            uint mInDataLength,
-                            List<byte> InData,
-                            uint outDataLenght,
+                            uint inDataLength,
+                            List<byte> inData,
+                            uint outDataLength,
                             List<byte> outData,
                             List<byte> bitMask)
         {
@@ -84,9 +84,9 @@ namespace CdaWrapper
             mDeviceID         = deviceId;
             mPortName         = portName;
             mIOControlCode    = ioControlCode;
-            mmInDataLen       = mInDataLength;
-            mmInData          = InData;
-            mOutDataLen       = outDataLenght;
+            mmInDataLen       = inDataLength;
+            mmInData          = inData;
+            mOutDataLen       = outDataLength;
             mOutData          = outData;
             mBitMask          = bitMask;
         }
@@ -143,7 +143,7 @@ namespace CdaWrapper
                             uint ioControlCode,
                             uint inDataLength,
                             List<byte> inData,
-                            uint outDataLenght,
+                            uint outDataLength,
                             List<byte> outData,
                             List<byte> bitMask)
         {
@@ -162,7 +162,7 @@ namespace CdaWrapper
             mIOControlCode      = ioControlCode;
             mInDataLen          = inDataLength;
             mInData             = inData;
-            mOutDataLen         = outDataLenght;
+            mOutDataLen         = outDataLength;
             mOutData            = outData;
             mBitMask            = bitMask;
             
@@ -223,8 +223,8 @@ namespace CdaWrapper
                         uint timeout,
                         uint retryCount,
                         uint vbIndex,
-                        string vbAname,
-                        uint vbAnsiType,
+                        string vbName,
+                        uint vbAsn1Type,
                         List<byte> vbVal,
                         List<byte> bitMask)
         {
@@ -240,8 +240,8 @@ namespace CdaWrapper
             mTimeOut         = timeout;
             mRetryCount      = retryCount;
             mVBIndex         = vbIndex;
-            mVBName          = vbAname;
-            mVBASN1Type      = vbAnsiType;
+            mVBName          = vbName;
+            mVBASN1Type      = vbAsn1Type;
             mVBValue         = vbVal;
             mBitMask         = bitMask;
         }
@@ -316,8 +316,8 @@ namespace CdaWrapper
                             uint timeout,
                             uint retryCount,
                             uint vbIndex,
-                            string vbAname,
-                            uint vbAnsiType,
+                            string vbName,
+                            uint vbAsn1Type,
                             List<byte> vbVal,
                             List<byte> bitMask)
         {
@@ -336,8 +336,8 @@ namespace CdaWrapper
             mTimeOut            = timeout;
             mRetryCount         = retryCount;
             mVBIndex            = vbIndex;
-            mVBName             = vbAname;
-            mVBASN1Type         = vbAnsiType;
+            mVBName             = vbName;
+            mVBASN1Type         = vbAsn1Type;
             mVBValue            = vbVal;
             mBitMask            = bitMask;
         }
@@ -920,7 +920,7 @@ namespace CdaWrapper
         public S2PC_CUSTOM_MONITOR(uint version,
                             uint types,
                             uint flags,
-                            Guid monitirGuid,
+                            Guid monitorGuid,
                             uint connectionType,
                             String deviceConnectionIdentifier,
                             String deviceUniqueKey,
@@ -931,7 +931,7 @@ namespace CdaWrapper
             mVersion                = version;
             mType                   = types;
             mFlags                  = flags;
-            mMonitorCLSID           = monitirGuid;
+            mMonitorCLSID           = monitorGuid;
             mConnectionType         = connectionType;
             mDeviceCommIdentifier   = deviceConnectionIdentifier;
             mDeviceUniqueKey        = deviceUniqueKey;
@@ -965,7 +965,7 @@ namespace CdaWrapper
         public F2PC_CUSTOM_MONITOR(uint version,
                             uint types,
                             uint flags,
-                            Guid monitirGuid,
+                            Guid monitorGuid,
                             uint connectionType,
                             String deviceConnectionIdentifier,
                             String deviceUniqueKey,
@@ -975,7 +975,7 @@ namespace CdaWrapper
             mVersion                = version;
             mType                   = types;
             mFlags                  = flags;
-            mMonitorCLSID           = monitirGuid;
+            mMonitorCLSID           = monitorGuid;
             mConnectionType         = connectionType;
             mDeviceCommIdentifier   = deviceConnectionIdentifier;
             mDeviceUniqueKey        = deviceUniqueKey;
@@ -1008,7 +1008,7 @@ namespace CdaWrapper
         public ALERT_CUSTOM_MONITOR(uint version,
                             uint types,
                             uint flags,
-                            Guid monitirGuid,
+                            Guid monitorGuid,
                             uint AlertTypeFlags,
                             uint PrinterAlertInterval,
                             uint EmailAlertInterval,
@@ -1018,7 +1018,7 @@ namespace CdaWrapper
             mVersion                = version;
             mType                   = types;
             mFlags                  = flags;
-            mMonitorCLSID           = monitirGuid;
+            mMonitorCLSID           = monitorGuid;
             mAlertTypeFlags         = AlertTypeFlags;
             mPrinterAlertInterval   = PrinterAlertInterval;
             mEmailAlertInterval     = EmailAlertInterval;
